@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine (4.x API), which is not rebuilt here: only the members that the menu and
-// the example call. Nothing is drawn or played; sounds, scene loads and links are written to the console.
+// Stand-in for the Unity engine (4.x API), which is not rebuilt: only the members that the menu and the
+// example call. Nothing is drawn or played; sounds, scene loads and links are written to the console.
 using System;
 using System.Collections.Generic;
 
@@ -21,33 +21,14 @@ public class GameObject
     static readonly List<GameObject> scene = new();
     readonly List<Component> components = new();
     public string name;
-
-    public GameObject(string name)
-    {
-        this.name = name;
-        scene.Add(this);
-    }
-
-    // The newest object of that name: objects of scenes loaded before stay in the list.
+    public GameObject(string name) { this.name = name; scene.Add(this); }
+    // The newest of that name, as objects of scenes loaded before stay in the list.
     public static GameObject Find(string name) => scene.FindLast(o => o.name == name);
     public Component AddComponent(string className) => Add((Component)Activator.CreateInstance(Type.GetType(className)));
     public T AddComponent<T>() where T : Component, new() => (T)Add(new T());
     public T GetComponent<T>() where T : Component => (T)components.Find(c => c is T);
-
-    public void SendMessage(string methodName)
-    {
-        foreach (var c in components)
-        {
-            c.GetType().GetMethod(methodName)?.Invoke(c, null);
-        }
-    }
-
-    Component Add(Component c)
-    {
-        c.gameObject = this;
-        components.Add(c);
-        return c;
-    }
+    public void SendMessage(string methodName) => components.ForEach(c => c.GetType().GetMethod(methodName)?.Invoke(c, null));
+    Component Add(Component c) { c.gameObject = this; components.Add(c); return c; }
 }
 
 public struct Vector3
@@ -83,7 +64,7 @@ public class GUISkin
 
 public static class GUI
 {
-    public static Matrix4x4 matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3 { x = 1, y = 1, z = 1 });
+    public static Matrix4x4 matrix;
     public static GUISkin skin;
     public static void Box(Rect position, string text) { }
     public static bool Button(Rect position, string text) => Hit(position);
@@ -124,13 +105,7 @@ public static class PlayerPrefs
 public static class Application
 {
     public static bool hasQuit;
-
-    public static void Quit()
-    {
-        Console.WriteLine("Quit");
-        hasQuit = true;
-    }
-
+    public static void Quit() { Console.WriteLine("Quit"); hasQuit = true; }
     public static void LoadLevel(string name) => Console.WriteLine("LoadLevel " + name);
     public static void OpenURL(string url) => Console.WriteLine("OpenURL " + url);
 }
