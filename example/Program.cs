@@ -1,4 +1,4 @@
-// Does the engine's part: loads the menu scene, then runs a frame for each line typed.
+// Does the engine's part: loads the menu scene, then runs a frame a line of input.
 using System;
 using UnityEngine;
 
@@ -18,7 +18,6 @@ public static class Program
         return menu;
     }
 
-    // "x y" taps that pixel, a key's name presses that key, anything else is a frame with no input.
     public static void Frame(MenuScene menu, string line)
     {
         var xy = line.Split(' ');

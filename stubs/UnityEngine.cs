@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine (4.x API), which is not rebuilt: only the members that the menu and the
-// example call. Nothing is drawn or played; sounds, scene loads and links are written to the console.
+// Stand-in for the Unity engine (4.x API), not rebuilt: only what the menu and the example call.
 using System;
 using System.Collections.Generic;
 
@@ -22,7 +21,6 @@ public class GameObject
     readonly List<Component> components = new();
     public string name;
     public GameObject(string name) { this.name = name; scene.Add(this); }
-    // The newest of that name, as objects of scenes loaded before stay in the list.
     public static GameObject Find(string name) => scene.FindLast(o => o.name == name);
     public Component AddComponent(string className) => Add((Component)Activator.CreateInstance(Type.GetType(className)));
     public T AddComponent<T>() where T : Component, new() => (T)Add(new T());
@@ -37,30 +35,19 @@ public struct Vector3
     public static Vector3 zero;
 }
 
-public struct Quaternion
+public struct Quaternion { public static Quaternion identity; }
+
+// The menu neither moves nor turns the GUI: only the scale is kept.
+public record struct Matrix4x4(Vector3 scale)
 {
-    public static Quaternion identity;
+    public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) => new(s);
 }
 
-// The menu neither moves nor turns the GUI, so only the scale is kept.
-public struct Matrix4x4
-{
-    public Vector3 scale;
-    public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) => new() { scale = s };
-}
-
-public struct Rect
-{
-    public float x, y, width, height;
-    public Rect(float x, float y, float width, float height) => (this.x, this.y, this.width, this.height) = (x, y, width, height);
-}
+public record struct Rect(float x, float y, float width, float height);
 
 public class GUIStyle { }
 
-public class GUISkin
-{
-    public GUIStyle GetStyle(string name) => new();
-}
+public class GUISkin { public GUIStyle GetStyle(string name) => new(); }
 
 public static class GUI
 {
@@ -71,7 +58,7 @@ public static class GUI
     public static bool Button(Rect position, string text, GUIStyle style) => Hit(position);
     public static bool Toggle(Rect position, bool value, string text) => Hit(position) ? !value : value;
 
-    // This frame's tap, taken back through the matrix into the units the rect is written in.
+    // This frame's tap, taken back through the matrix into design units.
     static bool Hit(Rect r)
     {
         if (Input.tap is not Vector3 tap) return false;
@@ -82,7 +69,7 @@ public static class GUI
 
 public enum KeyCode { Escape = 27 }
 
-// The host sets this frame's tap (screen pixels from the top left) and key before each frame.
+// The host sets the frame's tap (screen pixels from the top left) and key.
 public static class Input
 {
     public static Vector3? tap;
@@ -90,10 +77,7 @@ public static class Input
     public static bool GetKeyDown(KeyCode k) => key == k;
 }
 
-public static class Screen
-{
-    public static int width, height;
-}
+public static class Screen { public static int width, height; }
 
 public static class PlayerPrefs
 {
@@ -110,10 +94,7 @@ public static class Application
     public static void OpenURL(string url) => Console.WriteLine("OpenURL " + url);
 }
 
-public class AudioClip
-{
-    public string name;
-}
+public class AudioClip { public string name; }
 
 public class AudioSource : Component
 {
@@ -123,7 +104,4 @@ public class AudioSource : Component
     public void PlayOneShot(AudioClip c) => Console.WriteLine($"PlayOneShot {c.name} at volume {volume}");
 }
 
-public static class Debug
-{
-    public static void Log(object message) => Console.WriteLine(message);
-}
+public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
