@@ -33,6 +33,7 @@ public class MenuScene : MonoBehaviour
         RateUs = false;
         audio.clip = bgMusic_MenuClip;
         audio.Play();
+        if (isPlayingBtn) clickSound.volume = 0f;
         GameObject admobInterstitial = new GameObject("Admob");
         admobInterstitial.AddComponent("AdmobInterstitial");
         // GetInt returns 0 when the key is missing, so this stores 1 on first run.

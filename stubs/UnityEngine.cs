@@ -37,7 +37,6 @@ public struct Vector3
 
 public struct Quaternion { public static Quaternion identity; }
 
-// The menu neither moves nor turns the GUI: only the scale is kept.
 public record struct Matrix4x4(Vector3 scale)
 {
     public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) => new(s);

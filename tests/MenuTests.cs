@@ -50,8 +50,8 @@ public class MenuTests
     [Fact]
     public void SoundToggleMutesThenUnmutesTheClicks()
     {
+        Program.Frame(Program.LoadMenu(480, 800), "184 671");
         var menu = Program.LoadMenu(480, 800);
-        Program.Frame(menu, "184 671");
         Assert.Contains("volume 0", Run(() => Program.Frame(menu, "71 674")));
         Program.Frame(menu, "184 671");
         Assert.Contains("volume 1", Run(() => Program.Frame(menu, "71 674")));
