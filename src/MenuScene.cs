@@ -53,14 +53,14 @@ public class MenuScene : MonoBehaviour
     {
         // Scale maps the 480x800 design layout to the real screen, e.g. a 1080x1920 screen gives x
         // 2.25 and y 2.4, so every rect below is written in design units.
-        scale.x = (float)Screen.width / originalWidth;
-        scale.y = (float)Screen.height / originalHeight;
-        scale.z = (float)1;
+        scale.x = Screen.width / originalWidth;
+        scale.y = Screen.height / originalHeight;
+        scale.z = 1f;
         var svMat = GUI.matrix;
     
         GUI.matrix = Matrix4x4.TRS( Vector3.zero, Quaternion.identity, scale );
         GUI.skin = mySkin;
-        GUI.Box(new Rect((float)0, (float)0, originalWidth, originalHeight), string.Empty);
+        GUI.Box(new Rect(0f, 0f, originalWidth, originalHeight), string.Empty);
         //MenuBackGround
         if (RateUs==false)
         {
@@ -113,7 +113,7 @@ public class MenuScene : MonoBehaviour
         if (sceneChange == 1)
         {
             GUI.skin = LoadingSkin;
-            GUI.Box(new Rect((float)0, (float)0, originalWidth, originalHeight), string.Empty);
+            GUI.Box(new Rect(0f, 0f, originalWidth, originalHeight), string.Empty);
         }
         // Restoring the saved matrix keeps this scaling from leaking into other OnGUI calls drawn
         // later in the frame.
